@@ -16,12 +16,15 @@ namespace MockWCFServicesMoqDemo
                 host.AddServiceEndpoint(typeof(IOrderService), new NetTcpBinding(), "net.tcp://localhost:8080/OrderService");
                 host.Open();
 
-                var orderClient = new OrderClient(new OrderServiceClient());
+                var orderServiceClient = new OrderServiceClient();
+                var orderClient = new OrderClient(orderServiceClient);
                 var order = orderClient.GetOrder(1);
+                orderServiceClient.Close();
 
                 Console.WriteLine(order.Id);
 
-                var asyncOrderClient = new AsyncOrderClient(new AsyncOrderServiceClient());
+                var asyncOrderServiceClient = new AsyncOrderServiceClient();
+                var asyncOrderClient = new AsyncOrderClient(asyncOrderServiceClient);
                 // The callback runs on another thread; Main blocks here until it signals.
                 var waitHandle = new AutoResetEvent(false);
                 Order asyncOrder = null;
@@ -37,6 +40,7 @@ namespace MockWCFServicesMoqDemo
                 asyncOrderClient.BeginGetOrder(1);
                 waitHandle.WaitOne();
                 waitHandle.Dispose();
+                asyncOrderServiceClient.Close();
 
                 Console.WriteLine(asyncOrder.Id);
             }
