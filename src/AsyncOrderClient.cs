@@ -29,10 +29,7 @@ namespace MockWCFServicesMoqDemo
             // EndGetOrder rethrows any service fault here, on the callback thread, before the
             // event is raised.
             var order = orderService.EndGetOrder(result);
-            // Copy to a local so an unsubscribe between check and call cannot null it.
-            var handler = this.GetOrderCompleted;
-
-            handler?.Invoke(this, new GetOrderCompletedEventArgs(order));
+            GetOrderCompleted?.Invoke(this, new GetOrderCompletedEventArgs(order));
         }
     }
 
